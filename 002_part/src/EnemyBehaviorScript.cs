@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class EnemyBehaviorScript : MonoBehaviour
 {
+	public GameObject guiHealth;
+	public HealthBarScript healthBarScript;
+
 	public EnemyBehaviorScript ()
 	{
 	}

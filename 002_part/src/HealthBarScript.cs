@@ -1,0 +1,8 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class HealthBarScript : MonoBehaviour
+{
+	public int healthWidth;
+}
