@@ -30,7 +30,7 @@ public class Lighter : MonoBehaviour {
         {
 
             Debug.DrawLine(transform.position, target.position);
-            // Runs every frame, logging a new answer each frame while askFriendship stays true.
+            // Runs every frame; each friendship request gets one answer.
             checkFrindship();
 
         }
@@ -49,6 +49,7 @@ public class Lighter : MonoBehaviour {
             }
             else
                 Debug.Log("Refused");
+            player.askFriendship = false;
         }
        
     }

@@ -10,7 +10,7 @@ public class playerScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // Button 1 is the right mouse button; nothing here sets the flag back to false.
+        // Button 1 is the right mouse button; Lighter clears the flag once it answers.
         if (Input.GetMouseButtonDown(1))
         {
             askFriendship = true;
