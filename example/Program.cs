@@ -3,13 +3,13 @@ using System;
 using UnityEngine;
 
 var player = new GameObject("Player") { tag = "Player" };
-player.transform.position = new System.Numerics.Vector3(3, 0, 4);
+player.transform.position = new(3, 0, 4);
 player.AddComponent<playerScript>();
 var collider = player.AddComponent<Collider>();
 var enemy = new GameObject("Enemy");
 enemy.AddComponent<EnmyAi>().rotationSpeed = 1;
 var enemyBehavior = enemy.AddComponent<EnemyBehaviorScript>();
-var healthBar = new GameObject("GUI Health").AddComponent<HealthBarScript>();
+var healthBar = enemyBehavior.healthBarScript = new GameObject("GUI Health").AddComponent<HealthBarScript>();
 var lamp = new GameObject("Lamp");
 var light = lamp.AddComponent<Light>();
 lamp.AddComponent<Lighter>();

@@ -21,7 +21,7 @@ public class GameTests
     public void EnemyDrainsHealthDownToMinus8() => Assert.Matches("t=1 .*health=197(.*\n)*t=104 .*health=-8", Run(new string('\n', 208)));
 
     [Fact]
-    public void EnemyHealsByOneUpTo199() => Assert.Matches("t=1 .*health=198.*\n.*\n.*health=197", Run("\nheal heal heal\n\nheal\n"));
+    public void EnemyHealsByOneUpTo199() => Assert.Matches("t=1 .*health=198.*\n.*\n.*health=197", Run("heal\nheal heal\n\nheal\n"));
 
     [Fact]
     public void LampAnswersOneRightClickOnce() => Assert.Single(Regex.Matches(InZone("right" + new string('\n', 10)), "accept|Refused"));
