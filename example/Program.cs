@@ -26,6 +26,7 @@ while ((line = Console.ReadLine()) != null)
             case "right": Input.buttonDown = 1; break;
             case "left": Input.buttonDown = 0; break;
             case "enter": lamp.SendMessage("OnTriggerEnter", collider); break;
+            case "push": lamp.SendMessage("OnTriggerEnter", box.AddComponent<Collider>()); break;
             case "lamp": lamp.SendMessage("OnCollisionEnter", new Collision()); break;
             case "box": box.SendMessage("OnCollisionEnter", new Collision()); break;
             case "heal": enemyBehavior.increaseHealth(); break;

@@ -46,7 +46,6 @@ public class Component
     public Light light => gameObject.GetComponent<Light>();
     public Component GetComponent(string typeName) => gameObject.GetComponent(typeName);
 
-    // Calls a message, private or public; an IEnumerator it returns runs as a coroutine.
     internal void Send(string message, params object[] args)
     {
         var method = GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -82,7 +81,7 @@ public class Transform
 
 public static class Quaternion
 {
-    public static Q Slerp(Q from, Q to, float t) => Q.Slerp(from, to, System.Math.Clamp(t, 0, 1));
+    public static Q Slerp(Q from, Q to, float t) => Q.Slerp(from, to, t);
 
     public static Q LookRotation(Vector3 forward) =>
         Q.CreateFromRotationMatrix(Matrix4x4.CreateWorld(Vector3.Zero, -forward, Vector3.UnitY));
@@ -108,7 +107,6 @@ public static class Input
 public static class Debug
 {
     public static void Log(object message) => System.Console.WriteLine(message);
-    // The renderer's job: nothing is drawn.
     public static void DrawLine(Vector3 start, Vector3 end) { }
 }
 

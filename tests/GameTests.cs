@@ -24,7 +24,7 @@ public class GameTests
     public void EnemyHealsByOneUpTo199() => Assert.Matches("t=1 .*health=198.*\n.*\n.*health=197", Run("heal\nheal heal\n\nheal\n"));
 
     [Fact]
-    public void LampAnswersOneRightClickOnce() => Assert.Single(Regex.Matches(InZone("right" + new string('\n', 10)), "accept|Refused"));
+    public void LampAnswersOneRightClickOnce() => Assert.Single(Regex.Matches(Run("push\nenter\n\n\n\n\n\npush\n\n\n\n\n\nright" + new string('\n', 10)), "accept|Refused"));
 
     [Fact]
     public void LeftClickAsksNothingAndRightClicksGetBothAnswers()

@@ -37,7 +37,7 @@ public class Lighter : MonoBehaviour {
     }
     void checkFrindship()
     {
-        bool plyrFrndshp = player.askFriendship;
+        bool plyrFrndshp = player != null && player.askFriendship;
         if (plyrFrndshp)
         {
             int t;
@@ -77,7 +77,7 @@ public class Lighter : MonoBehaviour {
         // Set together with player in the same step, so Update never reads player before it is
         // assigned.
         onzone = true;
-        player = (playerScript)other.GetComponent("playerScript");
+        player = (playerScript)other.GetComponent("playerScript") ?? player;
 
     }
 }
