@@ -31,11 +31,11 @@ public class Lighter : MonoBehaviour {
 
             Debug.DrawLine(transform.position, target.position);
             // Runs every frame; each friendship request gets one answer.
-            checkFrindship();
+            checkFriendship();
 
         }
     }
-    void checkFrindship()
+    void checkFriendship()
     {
         bool plyrFrndshp = player != null && player.askFriendship;
         if (plyrFrndshp)
