@@ -14,8 +14,7 @@ public class EnmyAi : MonoBehaviour {
 
     void Start()
     {
-        GameObject go = GameObject.FindGameObjectWithTag("Player");
-        target = go.transform;
+        target = GameObject.FindGameObjectWithTag("Player").transform;
     }
 
     void Update()

@@ -20,8 +20,7 @@ public class Lighter : MonoBehaviour {
 
     void Start()
     {
-        GameObject go = GameObject.FindGameObjectWithTag("Player");
-        target = go.transform;
+        target = GameObject.FindGameObjectWithTag("Player").transform;
         Debug.Log(target);
     }
     void Update()
@@ -37,13 +36,10 @@ public class Lighter : MonoBehaviour {
     }
     void checkFriendship()
     {
-        bool plyrFrndshp = player != null && player.askFriendship;
-        if (plyrFrndshp)
+        if (player != null && player.askFriendship)
         {
-            int t;
-            // The int overload excludes 10, so t is 1 to 9 and "accept" comes 4 times in 9.
-            t = Random.Range(1, 10);
-            if (t < 5)
+            // The int overload excludes 10, so "accept" comes 4 times in 9.
+            if (Random.Range(1, 10) < 5)
             {
                 Debug.Log("accept");
             }
