@@ -15,6 +15,7 @@ var light = lamp.AddComponent<Light>();
 lamp.AddComponent<Lighter>();
 var box = new GameObject("Box");
 box.AddComponent<boxDestroy>();
+var boxCollider = box.AddComponent<Collider>();
 
 string line;
 while ((line = Console.ReadLine()) != null)
@@ -26,7 +27,7 @@ while ((line = Console.ReadLine()) != null)
             case "right": Input.buttonDown = 1; break;
             case "left": Input.buttonDown = 0; break;
             case "enter": lamp.SendMessage("OnTriggerEnter", collider); break;
-            case "push": lamp.SendMessage("OnTriggerEnter", box.AddComponent<Collider>()); break;
+            case "push": lamp.SendMessage("OnTriggerEnter", boxCollider); break;
             case "lamp": lamp.SendMessage("OnCollisionEnter", new Collision()); break;
             case "box": box.SendMessage("OnCollisionEnter", new Collision()); break;
             case "heal": enemyBehavior.increaseHealth(); break;
